@@ -1,0 +1,30 @@
+using Localization.Languages;
+using OptaneUI.Optane.Checker.Enums;
+using StorageManager;
+using StorageModel;
+using Utils.Enums;
+
+namespace OptaneUI.Optane.Checker.Models
+{
+    /// <summary>
+    /// Passes when the first Optane status entry has the PreOS flag. The suggestion text embeds the
+    /// Optane memory page resource.
+    /// </summary>
+    public class PreOsCheckModel : SupportFlagCheckModel
+    {
+        public override string FailedMessage => Resources.PREOS_CHECK_FAILED_MESSAGE;
+        public override string Suggestion => string.Format(Resources.PREOS_CHECK_SUGGESTION, Resources.INTEL_OPTANE_MEMORY_PAGE);
+        protected override OptaneSupportFlag CheckerOptaneSupportFlag => OptaneSupportFlag.PreOS;
+
+        /// <summary>
+        /// Takes the managers directly; the public constructor passes the singletons.
+        /// </summary>
+        internal PreOsCheckModel(IMiddlewareManager middlewareManager, ISystemDataManager systemDataManager) : base(middlewareManager, systemDataManager)
+        {
+        }
+
+        public PreOsCheckModel() : this(MiddlewareManager.Instance, SystemDataManager.Instance)
+        {
+        }
+    }
+}
