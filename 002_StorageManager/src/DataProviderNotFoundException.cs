@@ -4,9 +4,6 @@ using System.ComponentModel.Composition;
 
 namespace StorageManager
 {
-    using Utility.Serialization;
-    using Utility;
-
     /// <summary>
     /// Raised when no data provider qualifies; the two constructors share one message prefix so
     /// callers see consistent text.

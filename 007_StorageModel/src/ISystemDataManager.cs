@@ -1,0 +1,7 @@
+namespace StorageModel
+{
+    public interface ISystemDataManager
+    {
+        SystemData SystemData { get; }
+    }
+}
