@@ -4,7 +4,6 @@ using Hardcodet.Wpf.TaskbarNotification;
 using OptaneUI.Optane.Models;
 using Utils.EventArgs;
 using Utils.Enums;
-using Hardcodet.Wpf.TaskbarNotification.Interop;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using Localization.Languages;
