@@ -31,7 +31,7 @@ namespace OptaneUI.Optane.Models
         ErrorType ErrorType { get; }
 
         Task CheckerValidation();
-        Task EnableOptane(uint id, uint u);
+        Task EnableOptane(uint optaneDiskId, uint dataDiskId);
         Task DisableOptane();
         /// <summary>
         /// Synchronous, unlike enabling and disabling, which return tasks.

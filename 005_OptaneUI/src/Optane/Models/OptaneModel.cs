@@ -108,15 +108,13 @@ namespace OptaneUI.Optane.Models
             });
         }
 
-        /// <param name="id">The Optane module's disk id.</param>
-        /// <param name="u">The id of the data disk it accelerates.</param>
-        public Task EnableOptane(uint id, uint u)
+        public Task EnableOptane(uint optaneDiskId, uint dataDiskId)
         {
             return Task.Run(() => Send(new Dictionary<string, object>
             {
                 { "name", UpdateReasonDomain.NGSA_ENABLE.ToString() },
-                { "module", id },
-                { "disk", u }
+                { "module", optaneDiskId },
+                { "disk", dataDiskId }
             }, OptaneStatusEnum.Enabling, OptaneStatusEnum.EnablingRestartNeeded));
         }
 
